@@ -24,7 +24,7 @@ namespace GUSLib
 
             try
             {
-                var remoteAddress = new EndpointAddress("https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");// adres produkcyjny serwisu
+                var remoteAddress = new EndpointAddress(Environment.GetEnvironmentVariable("GUS_BIR_ADRES") ?? "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc");// adres produkcyjny serwisu
                 // Transport security with no client credential is used because authentication
                 // happens through the Zaloguj session id. The MTOM encoding set next must match
                 // the service's binding.

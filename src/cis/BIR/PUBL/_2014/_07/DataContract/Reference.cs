@@ -105,6 +105,38 @@ namespace cis.BIR.PUBL._2014._07.DataContract
     }
 }
 
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ServiceModel.ServiceContractAttribute(Namespace="http://CIS/BIR/PUBL/2014/07", ConfigurationName="IUslugaBIRzewnPubl")]
+public interface IUslugaBIRzewnPubl {
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/2014/07/IUslugaBIR/PobierzCaptcha", ReplyAction="http://CIS/BIR/2014/07/IUslugaBIR/PobierzCaptchaResponse")]
+    PobierzCaptchaResponse PobierzCaptcha(PobierzCaptchaRequest request);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/2014/07/IUslugaBIR/SprawdzCaptcha", ReplyAction="http://CIS/BIR/2014/07/IUslugaBIR/SprawdzCaptchaResponse")]
+    SprawdzCaptchaResponse SprawdzCaptcha(SprawdzCaptchaRequest request);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/2014/07/IUslugaBIR/SetValue", ReplyAction="http://CIS/BIR/2014/07/IUslugaBIR/SetValueResponse")]
+    SetValueResponse SetValue(SetValueRequest request);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/2014/07/IUslugaBIR/GetValue", ReplyAction="http://CIS/BIR/2014/07/IUslugaBIR/GetValueResponse")]
+    GetValueResponse GetValue(GetValueRequest request);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/Zaloguj", ReplyAction="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/ZalogujResponse")]
+    string Zaloguj(string pKluczUzytkownika);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/Wyloguj", ReplyAction="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/WylogujResponse")]
+    bool Wyloguj(string pIdentyfikatorSesji);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneSzukaj", ReplyAction="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneSzukajResponse")]
+    string DaneSzukaj(cis.BIR.PUBL._2014._07.DataContract.ParametryWyszukiwania pParametryWyszukiwania);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DanePobierzPelnyRaport", ReplyAction="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DanePobierzPelnyRaportResponse")]
+    string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneKomunikat", ReplyAction="http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneKomunikatResponse")]
+    string DaneKomunikat();
+}
+
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -112,6 +144,23 @@ namespace cis.BIR.PUBL._2014._07.DataContract
 public class PobierzCaptchaRequest {
     
     public PobierzCaptchaRequest() {
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="PobierzCaptchaResponse", WrapperNamespace="http://CIS/BIR/2014/07")]
+public class PobierzCaptchaResponse {
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=0)]
+    public string PobierzCaptchaResult;
+    
+    public PobierzCaptchaResponse() {
+    }
+    
+    public PobierzCaptchaResponse(string PobierzCaptchaResult) {
+        this.PobierzCaptchaResult = PobierzCaptchaResult;
     }
 }
 
@@ -146,6 +195,78 @@ public class SprawdzCaptchaResponse {
     
     public SprawdzCaptchaResponse(bool SprawdzCaptchaResult) {
         this.SprawdzCaptchaResult = SprawdzCaptchaResult;
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="SetValue", WrapperNamespace="http://CIS/BIR/2014/07")]
+public class SetValueRequest {
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=0)]
+    public string pNazwaParametru;
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=1)]
+    public string pWartoscParametru;
+    
+    public SetValueRequest() {
+    }
+    
+    public SetValueRequest(string pNazwaParametru, string pWartoscParametru) {
+        this.pNazwaParametru = pNazwaParametru;
+        this.pWartoscParametru = pWartoscParametru;
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="SetValueResponse", WrapperNamespace="http://CIS/BIR/2014/07")]
+public class SetValueResponse {
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=0)]
+    public string SetValueResult;
+    
+    public SetValueResponse() {
+    }
+    
+    public SetValueResponse(string SetValueResult) {
+        this.SetValueResult = SetValueResult;
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="GetValue", WrapperNamespace="http://CIS/BIR/2014/07")]
+public class GetValueRequest {
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=0)]
+    public string pNazwaParametru;
+    
+    public GetValueRequest() {
+    }
+    
+    public GetValueRequest(string pNazwaParametru) {
+        this.pNazwaParametru = pNazwaParametru;
+    }
+}
+
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(IsWrapped=true, WrapperName="GetValueResponse", WrapperNamespace="http://CIS/BIR/2014/07")]
+public class GetValueResponse {
+    
+    [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CIS/BIR/2014/07", Order=0)]
+    public string GetValueResult;
+    
+    public GetValueResponse() {
+    }
+    
+    public GetValueResponse(string GetValueResult) {
+        this.GetValueResult = GetValueResult;
     }
 }
 
