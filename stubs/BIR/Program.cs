@@ -2,11 +2,12 @@
 // operations that the library's client calls, over SOAP 1.2 with MTOM, from the made-up
 // records in dane.xml.
 using System.Collections.Concurrent;
+using System.Text;
 using System.Xml.Linq;
 
 var app = WebApplication.CreateBuilder(args).Build();
 var podmioty = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "dane.xml")).Root!.Elements("podmiot").ToList();
-var sesje = new ConcurrentDictionary<string, bool>();
+var sesje = new ConcurrentDictionary<string, Sesja>();
 XNamespace soap = "http://www.w3.org/2003/05/soap-envelope", wsa = "http://www.w3.org/2005/08/addressing";
 
 // Report name: the Typ and, for Typ F, the silo of the records it serves, and the prefix of its fields.
@@ -48,14 +49,20 @@ app.MapPost("/wsBIR/UslugaBIRzewnPubl.svc", async (HttpContext ctx) =>
     var operacja = koperta.Element(soap + "Body")!.Elements().First();
     string Parametr(string nazwa) => operacja.Descendants().FirstOrDefault(e => e.Name.LocalName == nazwa)?.Value ?? "";
     var nazwa = akcja[(akcja.LastIndexOf('/') + 1)..];
-    var zalogowany = sesje.ContainsKey(ctx.Request.Headers["sid"].ToString());
+    sesje.TryGetValue(ctx.Request.Headers["sid"].ToString(), out var sesja);
 
     object wynik = nazwa switch
     {
         "Zaloguj" => Parametr("pKluczUzytkownika") == "" ? "" : Zaloguj(),
         "Wyloguj" => sesje.TryRemove(Parametr("pIdentyfikatorSesji"), out _),
-        "DaneSzukaj" => zalogowany ? DaneSzukaj(Parametr("Nip")) : "",
-        "DanePobierzPelnyRaport" => zalogowany ? DanePobierzPelnyRaport(Parametr("pRegon"), Parametr("pNazwaRaportu")) : "",
+        "DaneSzukaj" => sesja == null ? "" : sesja.Dane(DaneSzukaj(Parametr("Nip"))),
+        "DanePobierzPelnyRaport" => sesja == null ? "" : sesja.Dane(DanePobierzPelnyRaport(Parametr("pRegon"), Parametr("pNazwaRaportu"))),
+        "DaneKomunikat" => sesja?.Komunikat ?? "",
+        "PobierzCaptcha" => sesja == null ? "" : Convert.ToBase64String(Encoding.UTF8.GetBytes(sesja.Captcha = NowyKlucz()[..6])),
+        "SprawdzCaptcha" => sesja != null && sesja.Captcha != "" && Parametr("pCaptcha") == sesja.Captcha,
+        "GetValue" when Parametr("pNazwaParametru") == "StatusSesji" => sesja == null ? "0" : "1",
+        "GetValue" => sesja?.Wartosci.GetValueOrDefault(Parametr("pNazwaParametru")) ?? "",
+        "SetValue" => sesja == null ? "" : sesja.Wartosci[Parametr("pNazwaParametru")] = Parametr("pWartoscParametru"),
         _ => "",
     };
 
@@ -71,9 +78,25 @@ app.MapPost("/wsBIR/UslugaBIRzewnPubl.svc", async (HttpContext ctx) =>
 
 app.Run();
 
+string NowyKlucz() => Guid.NewGuid().ToString("N");
+
 string Zaloguj()
 {
-    var sid = Guid.NewGuid().ToString("N")[..20];
-    sesje[sid] = true;
+    var sid = NowyKlucz()[..20];
+    sesje[sid] = new Sesja();
     return sid;
+}
+
+// What the stand-in keeps for one live session.
+class Sesja
+{
+    public string Captcha = "", Komunikat = "";
+    public Dictionary<string, string> Wartosci = new();
+
+    // Notes whether a search or report found data, for DaneKomunikat.
+    public string Dane(string wynik)
+    {
+        Komunikat = wynik == "" ? "Nie znaleziono podmiotu." : "";
+        return wynik;
+    }
 }
