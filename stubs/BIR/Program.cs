@@ -22,7 +22,7 @@ var raporty = new Dictionary<string, (string Typ, string? SilosID, string Prefik
 };
 
 string Dane(IEnumerable<XElement> dane) =>
-    dane.Any() ? new XElement("root", dane.Select(d => new XElement("dane", d.Elements()))).ToString() : "";
+    dane.Any() ? new XElement("root", dane).ToString() : "";
 
 string DaneSzukaj(string nip) =>
     Dane(podmioty.Where(p => (string?)p.Element("Nip") == nip)
