@@ -143,10 +143,9 @@ namespace GUSLib
                         xmlResultFull.LoadXml(resultFull);
                         string fiz_adSiedzMiejscowosc_Nazwa = xmlResultFull.SelectSingleNode("//fiz_adSiedzMiejscowosc_Nazwa").InnerText;
                         string fiz_adSiedzUlica_Nazwa = xmlResultFull.SelectSingleNode("//fiz_adSiedzUlica_Nazwa").InnerText;
-                        // Street names of five characters or fewer are treated as absent. In that
-                        // case no building or unit number is appended and the search result's
-                        // street is left unchanged.
-                        if (fiz_adSiedzUlica_Nazwa.Length > 5)//łączenie z numerem budynku
+                        // An empty street name is treated as absent. In that case no building or
+                        // unit number is appended and the search result's street is left unchanged.
+                        if (fiz_adSiedzUlica_Nazwa.Length > 0)//łączenie z numerem budynku
                         {
                             fiz_adSiedzUlica_Nazwa = fiz_adSiedzUlica_Nazwa + " " + xmlResultFull.SelectSingleNode("//fiz_adSiedzNumerNieruchomosci").InnerText;
                             // The unit is appended only when both the building number and the unit
@@ -167,11 +166,11 @@ namespace GUSLib
                             // null and this line throws.
                             node.FirstChild.Value = fiz_adSiedzMiejscowosc_Nazwa;
                         }
-                        if (fiz_adSiedzUlica_Nazwa.Length > 5)
+                        if (fiz_adSiedzUlica_Nazwa.Length > 0)
                         {
                             XmlNode node;
                             node = xmlResult.SelectSingleNode("//Ulica");
-                            node.FirstChild.Value = fiz_adSiedzUlica_Nazwa;
+                            node.InnerText = fiz_adSiedzUlica_Nazwa;
                         }
                         result = xmlResult.InnerXml;
                     }
@@ -188,35 +187,36 @@ namespace GUSLib
                     {
                         resultFull = "ERR:PublDaneRaportPrawna-" + e.Message.ToString() + " wew:" + (e.InnerException != null ? e.InnerException.ToString() : "");
                     }
-                    // Unlike the silo branch, the "P" branch has no ERR guard. An error text from
-                    // the failed fetch reaches LoadXml, which throws, and the outer catch replaces
-                    // the whole result with an "ERR:" message.
-                    XmlDocument xmlResultFull = new XmlDocument();
-                    xmlResultFull.LoadXml(resultFull);
-                    string praw_adSiedzMiejscowosc_Nazwa = xmlResultFull.SelectSingleNode("//praw_adSiedzMiejscowosc_Nazwa").InnerText;
-                    string praw_adSiedzUlica_Nazwa = xmlResultFull.SelectSingleNode("//praw_adSiedzUlica_Nazwa").InnerText;
-                    if (praw_adSiedzUlica_Nazwa.Length > 5)//łączenie z numerem budynku
+                    // Like the silo branch, a failed fetch leaves the search result unchanged.
+                    if (resultFull.Substring(0, 3) != "ERR")
                     {
-                        praw_adSiedzUlica_Nazwa = praw_adSiedzUlica_Nazwa + " " + xmlResultFull.SelectSingleNode("//praw_adSiedzNumerNieruchomosci").InnerText;
-                        if (xmlResultFull.SelectSingleNode("//praw_adSiedzNumerNieruchomosci").InnerText.Length > 0 && xmlResultFull.SelectSingleNode("//praw_adSiedzNumerLokalu").InnerText.Length > 0)//łączenie z numerem lokalu
+                        XmlDocument xmlResultFull = new XmlDocument();
+                        xmlResultFull.LoadXml(resultFull);
+                        string praw_adSiedzMiejscowosc_Nazwa = xmlResultFull.SelectSingleNode("//praw_adSiedzMiejscowosc_Nazwa").InnerText;
+                        string praw_adSiedzUlica_Nazwa = xmlResultFull.SelectSingleNode("//praw_adSiedzUlica_Nazwa").InnerText;
+                        if (praw_adSiedzUlica_Nazwa.Length > 0)//łączenie z numerem budynku
                         {
-                            praw_adSiedzUlica_Nazwa = praw_adSiedzUlica_Nazwa + "/" + xmlResultFull.SelectSingleNode("//praw_adSiedzNumerLokalu").InnerText;
+                            praw_adSiedzUlica_Nazwa = praw_adSiedzUlica_Nazwa + " " + xmlResultFull.SelectSingleNode("//praw_adSiedzNumerNieruchomosci").InnerText;
+                            if (xmlResultFull.SelectSingleNode("//praw_adSiedzNumerNieruchomosci").InnerText.Length > 0 && xmlResultFull.SelectSingleNode("//praw_adSiedzNumerLokalu").InnerText.Length > 0)//łączenie z numerem lokalu
+                            {
+                                praw_adSiedzUlica_Nazwa = praw_adSiedzUlica_Nazwa + "/" + xmlResultFull.SelectSingleNode("//praw_adSiedzNumerLokalu").InnerText;
+                            }
                         }
-                    }
 
-                    if (xmlResult.SelectSingleNode("//Miejscowosc").InnerText != praw_adSiedzMiejscowosc_Nazwa)
-                    {
-                        XmlNode node;
-                        node = xmlResult.SelectSingleNode("//Miejscowosc");
-                        node.FirstChild.Value = praw_adSiedzMiejscowosc_Nazwa;
+                        if (xmlResult.SelectSingleNode("//Miejscowosc").InnerText != praw_adSiedzMiejscowosc_Nazwa)
+                        {
+                            XmlNode node;
+                            node = xmlResult.SelectSingleNode("//Miejscowosc");
+                            node.FirstChild.Value = praw_adSiedzMiejscowosc_Nazwa;
+                        }
+                        if (praw_adSiedzUlica_Nazwa.Length > 0)
+                        {
+                            XmlNode node;
+                            node = xmlResult.SelectSingleNode("//Ulica");
+                            node.InnerText = praw_adSiedzUlica_Nazwa;
+                        }
+                        result = xmlResult.InnerXml;
                     }
-                    if (praw_adSiedzUlica_Nazwa.Length > 5)
-                    {
-                        XmlNode node;
-                        node = xmlResult.SelectSingleNode("//Ulica");
-                        node.FirstChild.Value = praw_adSiedzUlica_Nazwa;
-                    }
-                    result = xmlResult.InnerXml;
                 }
                 if (Typ == "LP")
                 {
@@ -228,34 +228,36 @@ namespace GUSLib
                     {
                         resultFull = "ERR:PublDaneRaportLokalnaPrawnej-" + e.Message.ToString() + " wew:" + (e.InnerException != null ? e.InnerException.ToString() : "");
                     }
-                    // Like the "P" branch, a failed fetch's error text is parsed as XML, and the
-                    // resulting exception ends the lookup through the outer catch.
-                    XmlDocument xmlResultFull = new XmlDocument();
-                    xmlResultFull.LoadXml(resultFull);
-                    string lokpraw_adSiedzMiejscowosc_Nazwa = xmlResultFull.SelectSingleNode("//lokpraw_adSiedzMiejscowosc_Nazwa").InnerText;
-                    string lokpraw_adSiedzUlica_Nazwa = xmlResultFull.SelectSingleNode("//lokpraw_adSiedzUlica_Nazwa").InnerText;
-                    if (lokpraw_adSiedzUlica_Nazwa.Length > 5)//łączenie z numerem budynku
+                    // Like the silo branch, a failed fetch leaves the search result unchanged.
+                    if (resultFull.Substring(0, 3) != "ERR")
                     {
-                        lokpraw_adSiedzUlica_Nazwa = lokpraw_adSiedzUlica_Nazwa + " " + xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerNieruchomosci").InnerText;
-                        if (xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerNieruchomosci").InnerText.Length > 0 && xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerLokalu").InnerText.Length > 0)//łączenie z numerem lokalu
+                        XmlDocument xmlResultFull = new XmlDocument();
+                        xmlResultFull.LoadXml(resultFull);
+                        string lokpraw_adSiedzMiejscowosc_Nazwa = xmlResultFull.SelectSingleNode("//lokpraw_adSiedzMiejscowosc_Nazwa").InnerText;
+                        string lokpraw_adSiedzUlica_Nazwa = xmlResultFull.SelectSingleNode("//lokpraw_adSiedzUlica_Nazwa").InnerText;
+                        if (lokpraw_adSiedzUlica_Nazwa.Length > 0)//łączenie z numerem budynku
                         {
-                            lokpraw_adSiedzUlica_Nazwa = lokpraw_adSiedzUlica_Nazwa + "/" + xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerLokalu").InnerText;
+                            lokpraw_adSiedzUlica_Nazwa = lokpraw_adSiedzUlica_Nazwa + " " + xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerNieruchomosci").InnerText;
+                            if (xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerNieruchomosci").InnerText.Length > 0 && xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerLokalu").InnerText.Length > 0)//łączenie z numerem lokalu
+                            {
+                                lokpraw_adSiedzUlica_Nazwa = lokpraw_adSiedzUlica_Nazwa + "/" + xmlResultFull.SelectSingleNode("//lokpraw_adSiedzNumerLokalu").InnerText;
+                            }
                         }
-                    }
 
-                    if (xmlResult.SelectSingleNode("//Miejscowosc").InnerText != lokpraw_adSiedzMiejscowosc_Nazwa)
-                    {
-                        XmlNode node;
-                        node = xmlResult.SelectSingleNode("//Miejscowosc");
-                        node.FirstChild.Value = lokpraw_adSiedzMiejscowosc_Nazwa;
+                        if (xmlResult.SelectSingleNode("//Miejscowosc").InnerText != lokpraw_adSiedzMiejscowosc_Nazwa)
+                        {
+                            XmlNode node;
+                            node = xmlResult.SelectSingleNode("//Miejscowosc");
+                            node.FirstChild.Value = lokpraw_adSiedzMiejscowosc_Nazwa;
+                        }
+                        if (lokpraw_adSiedzUlica_Nazwa.Length > 0)
+                        {
+                            XmlNode node;
+                            node = xmlResult.SelectSingleNode("//Ulica");
+                            node.InnerText = lokpraw_adSiedzUlica_Nazwa;
+                        }
+                        result = xmlResult.InnerXml;
                     }
-                    if (lokpraw_adSiedzUlica_Nazwa.Length > 5)
-                    {
-                        XmlNode node;
-                        node = xmlResult.SelectSingleNode("//Ulica");
-                        node.FirstChild.Value = lokpraw_adSiedzUlica_Nazwa;
-                    }
-                    result = xmlResult.InnerXml;
                 }
                 // Logout runs only when every step above succeeds. Any exception skips it and
                 // leaves the session open.

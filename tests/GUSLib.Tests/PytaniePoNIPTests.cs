@@ -47,7 +47,7 @@ namespace GUSLib.Tests
 
         [Theory]
         [InlineData("7777777777", "ul. Mariacka 9")] // raport bez numeru lokalu
-        [InlineData("8888888888", "Rynek")]   // ulica z raportu ("Rynek") ma najwyżej 5 znaków: zostaje ta z wyszukiwania
+        [InlineData("8888888888", "Rynek 3")] // krótka nazwa ulicy też dostaje numer budynku
         public void ZasadyUlicy(string nip, string ulica)
         {
             Assert.Equal(ulica, Pytanie(nip).SelectSingleNode("//Ulica").InnerText);
